@@ -12,6 +12,9 @@ namespace EnigmaWinForm
         EnigmaMachine _enigma = new EnigmaMachine(3);
         ComboBox[] _rotorBoxes;
         string[] _standardRotors = new string[] { "I", "II", "III", "IV", "V", "VI", "VII", "VIII" };
+        // Set while limitBoxes edits the lists: under Mono those edits raise the boxes'
+        // SelectedIndexChanged, which must not run the rotor handlers again.
+        bool _limiting = false;
         public Form1()
         {
             InitializeComponent();
@@ -97,6 +100,7 @@ namespace EnigmaWinForm
 
         private void rotor1Cb_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (_limiting) return;
             limitBoxes(rotor1Cb);
             string item = rotor1Cb.SelectedItem.ToString();
             // Box 1 on the form drives machine position 3; box 3 drives position 1.
@@ -110,6 +114,7 @@ namespace EnigmaWinForm
 
         private void rotor2Cb_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (_limiting) return;
             limitBoxes(rotor2Cb);
             string item = rotor2Cb.SelectedItem.ToString();
             _enigma.SetRotor(2, getRotor(item));
@@ -122,6 +127,7 @@ namespace EnigmaWinForm
 
         private void rotor3Cb_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (_limiting) return;
             limitBoxes(rotor3Cb);
             string item = rotor3Cb.SelectedItem.ToString();
             _enigma.SetRotor(1, getRotor(item));
@@ -159,6 +165,7 @@ namespace EnigmaWinForm
         }
         void limitBoxes(ComboBox cb)
         {
+            _limiting = true;
             int i;
             for (i = 0; i < _rotorBoxes.Length; i++) if (_rotorBoxes[i] == cb) break;
             for( int j = 0; j < _rotorBoxes.Length; j++)
@@ -189,6 +196,7 @@ namespace EnigmaWinForm
                         _rotorBoxes[j].Items.Add(choice);
                 }
             }
+            _limiting = false;
         }
         private void ring4Tb_Leave(object sender, EventArgs e)
         {

@@ -67,7 +67,7 @@ namespace HistoricalEnigma
         /// <summary>
         /// Syncs the allowed rotors and reflectors with the new model. A rotor that is still
         /// allowed keeps its place in the engine. A rotor that is no longer allowed is taken out of
-        /// the engine.
+        /// the engine where it is fitted, before the rotor count changes.
         /// </summary>
         void setState(HistoricalEnigmaState state)
         {
@@ -75,7 +75,6 @@ namespace HistoricalEnigma
             // Raised before the engine and the lists are updated, so handlers see the old rotor
             // count and the old available lists.
             this.OnStateChanged(); 
-            _enigma.SetRotorCount(_state.GetQtyRotors());
             foreach (var p in _rotorDic)
             {
                 // AvailRotors builds a new list on every call, so this runs once per dictionary
@@ -92,10 +91,13 @@ namespace HistoricalEnigma
                     if (_availableRotors.Contains(p.Value))
                     {
                         _availableRotors.Remove(p.Value);
-                        _enigma.RemoveRotor(p.Value);
+                        for (int i = 1; i <= _enigma.GetRotorCount(); i++)
+                            if (_enigma.GetRotor(i) == p.Value)
+                                _enigma.RemoveRotor(p.Value);
                     }
                 }
             }
+            _enigma.SetRotorCount(_state.GetQtyRotors());
             foreach (var p in _reflectorDic)
             {
                 if (_state.AvailReflectors().Contains(p.Key))
@@ -118,6 +120,16 @@ namespace HistoricalEnigma
         }
 
         #region IUiHistoricalEnigma Members
+
+        public Rotor GetRotor(HistoricalRotors rotor)
+        {
+            return _rotorDic[rotor];
+        }
+
+        public Reflector GetReflector(HistoricalReflectors reflector)
+        {
+            return _reflectorDic[reflector];
+        }
 
         public bool Slot4IsVisible()
         {

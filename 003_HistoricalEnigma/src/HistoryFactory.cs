@@ -65,13 +65,13 @@ namespace HistoricalEnigma
             // Beta and Gamma have no turnover letters, so they never step the rotor beside them.
             var rVal = new StaticRotor("LEYJVCNIXWPBQMDRTAKZGFUHOS", new char[0]);
             rVal.Name = "Beta";
-            return new Rotor(rVal);
+            return new ThinRotor(rVal);
         }
         public static Rotor RotorGamma()
         {
             var rVal = new StaticRotor("FSOKANUERHMBTIYCWLQPZXVGJD", new char[0]);
             rVal.Name = "Gamma";
-            return new Rotor(rVal);
+            return new ThinRotor(rVal);
         }
         public static Reflector ReflectorA()
         {

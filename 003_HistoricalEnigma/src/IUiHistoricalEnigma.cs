@@ -16,6 +16,8 @@ namespace HistoricalEnigma
         /// The UI shows the fourth slot based on this value. It is true only for M4.
         /// </summary>
         bool Slot4IsVisible();
+        Rotor GetRotor(HistoricalRotors rotor);
+        Reflector GetReflector(HistoricalReflectors reflector);
         void SetRotorInSlot1(Rotor rotor);
         void SetRotorInSlot2(Rotor rotor);
         void SetRotorInSlot3(Rotor rotor);
