@@ -123,6 +123,9 @@ namespace EnigmaTests
             Assert.Throws<Exception>(() => plugs.RemovePlugs('A', 'C'));
             plugs.RemovePlugs('C', 'Z');
             Assert.Equal(new[] { "AB" }, plugs.GetPlugs());
+            Assert.Throws<Exception>(() => plugs.SetPlugs('E', 'E'));
+            Assert.Throws<Exception>(() => plugs.RemovePlugs('E', 'E'));
+            Assert.Equal(1, plugs.Count);
             plugs.ClearAllPlugs();
             Assert.Equal(0, plugs.Count);
             Assert.Empty(plugs.GetPlugs());
@@ -144,13 +147,18 @@ namespace EnigmaTests
             Assert.Null(enigma.GetRotor(1));
             enigma.SetRotor(1, r);
             Assert.Equal(1, enigma.GetPosition(r));
+            Rotor beta = HistoryFactory.RotorBeta();
             enigma.SetRotorCount(4);
-            enigma.SetRotor(4, HistoryFactory.RotorBeta());
+            enigma.SetRotor(4, beta);
             enigma.SetReflector(HistoryFactory.ReflectorBThin());
             enigma.SetRotorCount(3);
             enigma.SetReflector(HistoryFactory.ReflectorB());
             enigma.Reset();
             Assert.Equal("BDZGO", encrypt(enigma, "AAAAA"));
+            Assert.Throws<Exception>(() => enigma.RemoveRotor(beta));
+            enigma.SetRotorCount(4);
+            enigma.SetRotor(4, beta);
+            Assert.Equal(4, enigma.GetPosition(beta));
         }
 
         [Fact]

@@ -84,11 +84,12 @@ namespace EnigmaLib {
                 if (newRotors[newRotors.Length-1] != null)
                     newRotors[newRotors.Length - 1].SetNextRotor(_reflector);
 
-                // Dropped rotors are unlinked but stay in _rotorList, so GetPosition still finds
-                // them and SetRotor refuses to place them again.
+                // Dropped rotors are unlinked and leave _rotorList, so they can be placed again.
                 for (int i = count; i < _rotors.Length; i++) {
-                    if (_rotors[i] != null)
+                    if (_rotors[i] != null) {
                         _rotors[i].SetNextRotor(null);
+                        _rotorList.Remove(_rotors[i]);
+                    }
                 }
             } else {
                 for (int i = 0; i < _rotors.Length; i++) {

@@ -43,8 +43,10 @@ namespace EnigmaLib {
         }
         
         public void SetPlugs(int plug1, int plug2) {
-            // Both plugs must be free; plugging a letter to itself passes this check and still
-            // adds to the count.
+            // Both plugs must be free, and a letter cannot be plugged to itself.
+            if (plug1 == plug2)
+                throw new Exception("Cannot put " + StaticLib.Int26ToChar(plug1) + " in itself.");
+
             if (_wiring[plug1] != plug1)
                 throw new Exception("Cannot put " + StaticLib.Int26ToChar(plug2) + " in " + StaticLib.Int26ToChar(plug1) + ". " + StaticLib.Int26ToChar(plug1) + " already links to " + StaticLib.Int26ToChar(_wiring[plug1]) + "");
 
@@ -60,7 +62,7 @@ namespace EnigmaLib {
         }
 
         public void RemovePlugs(int plug1, int plug2) {
-            if (_wiring[plug1] != plug2 || _wiring[plug2] != plug1)
+            if (plug1 == plug2 || _wiring[plug1] != plug2 || _wiring[plug2] != plug1)
                 throw new Exception("Not a valid existing plug set.");
 
             _wiring[plug1] = plug1;

@@ -19,7 +19,7 @@ namespace EnigmaLib {
 
                 // Each letter's partner must point back to it, so Encrypt applied twice gives the
                 // input again.
-                if (_wiring[c] != -1 && _wiring[c] != i)
+                if (StaticLib.CharToInt26(wiringSchema[c]) != i)
                     throw new Exception("Invalid wiring schema. Not reflective.");
 
                 _wiring[i] = c;
