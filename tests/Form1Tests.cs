@@ -118,10 +118,12 @@ namespace EnigmaTests
             Assert.Equal("ADZGO", box("outputTb").Text);
             type("plugsTb", "AB A1");
             Assert.Equal("A1 is an invalid plug setting. ", box("messageTb").Text);
-            type("plugsTb", "AB AC");
+            Assert.Equal("AJLCS", box("outputTb").Text);
+            type("plugsTb", "AB AC DE");
             Assert.Contains("A already links to B", box("messageTb").Text);
             Assert.Contains("Erasing all plugs", box("messageTb").Text);
             Assert.Equal("", box("plugsTb").Text);
+            Assert.Equal("AJLCS", box("outputTb").Text);
         }
     }
 }

@@ -143,7 +143,7 @@ namespace EnigmaWinForm
         /// </summary>
         Rotor getRotor(string r)
         {
-            r = r.ToLower();
+            r = r.ToLowerInvariant();
             switch (r)
             {
                 case "ii":
@@ -304,16 +304,19 @@ namespace EnigmaWinForm
             {
                 // j is the first failing entry; the loop broke there, so it is always in range.
                 messageTb.Text = (parsed[j] ?? "[null]") + " is an invalid plug setting. ";
+                encrypt();
                 return;
             }
             foreach (var plug in parsed)
             {
-                // When SetPlugs throws, the box is emptied but the loop goes on, so later pairs
-                // can still be plugged.
+                // When SetPlugs throws, the box is emptied, every plug is erased and the pairs
+                // after it are skipped.
                 try {_enigma.Plugboard.SetPlugs(plug[0], plug[1]); }
                 catch (Exception ex) {
                     messageTb.Text = ex.Message + "\r\nErasing all plugs";
                     plugsTb.Text = "";
+                    _enigma.Plugboard.ClearAllPlugs();
+                    break;
                 }
             }
             encrypt();
