@@ -72,9 +72,6 @@ namespace HistoricalEnigma
         void setState(HistoricalEnigmaState state)
         {
             _state = state;
-            // Raised before the engine and the lists are updated, so handlers see the old rotor
-            // count and the old available lists.
-            this.OnStateChanged(); 
             foreach (var p in _rotorDic)
             {
                 // AvailRotors builds a new list on every call, so this runs once per dictionary
@@ -117,6 +114,9 @@ namespace HistoricalEnigma
                     }
                 }
             }
+            // Raised after the engine and the lists are updated, so handlers see the new rotor
+            // count and the new available lists.
+            this.OnStateChanged(); 
         }
 
         #region IUiHistoricalEnigma Members
