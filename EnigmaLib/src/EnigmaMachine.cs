@@ -194,10 +194,7 @@ namespace EnigmaLib {
 
             // _rotorList stores zero-based indexes; SetRotor expects one-based positions, hence
             // the +1.
-            int pos = _rotorList[rotor];
-            int newPos = pos + 1;
-
-            SetRotor(newPos, null);
+            SetRotor(_rotorList[rotor] + 1, null);
         }
         
         /// <summary>

@@ -54,8 +54,7 @@ namespace EnigmaLib {
             init(rotor);
         }
         public Rotor(string wiringSchema, params char[] notches) {
-            StaticRotor rotor = new StaticRotor(wiringSchema, notches);
-            init(rotor);
+            init(new StaticRotor(wiringSchema, notches));
         }
 
         private void init(StaticRotor rotor) {

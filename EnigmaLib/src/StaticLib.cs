@@ -7,7 +7,7 @@ namespace EnigmaLib {
         /// anything else throws.
         /// </summary>
         public static int CharToInt26(char c) {
-            int i = (int)c;
+            int i = c;
             if (i > 64 && i < 91)   // A-Z
                 return i - 65;
             if (i > 96 && i < 123)  // a-z

@@ -61,8 +61,7 @@ namespace EnigmaWinForm
         }
         private void rotor4Cb_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string item = rotor4Cb.SelectedItem.ToString();
-            item = item.ToLower();
+            string item = rotor4Cb.SelectedItem.ToString().ToLower();
             Rotor r = null;
             switch (item)
             {
@@ -329,8 +328,8 @@ namespace EnigmaWinForm
             if (ab.Length != 2) return false;
             if (ab[0] == ab[1]) return false;
             try{
-                int i = StaticLib.CharToInt26(ab[0]);
-                i = StaticLib.CharToInt26(ab[1]);
+                StaticLib.CharToInt26(ab[0]);
+                StaticLib.CharToInt26(ab[1]);
             }catch{return false;}
             return true;
         }
@@ -356,7 +355,7 @@ namespace EnigmaWinForm
             {
                 return;
             }
-            string input, output;
+            string input;
             char letterIn, letterOut;
             input = inputTb.Text;
             for (int i=0; i < input.Length; i++) // loop through each # of letters
