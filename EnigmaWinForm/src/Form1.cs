@@ -140,10 +140,10 @@ namespace EnigmaWinForm
         /// <summary>
         /// Any name not listed, including "I", yields rotor I.
         /// </summary>
-        Rotor getRotor(string r)
+        Rotor getRotor(string name)
         {
-            r = r.ToLowerInvariant();
-            switch (r)
+            name = name.ToLowerInvariant();
+            switch (name)
             {
                 case "ii":
                     return HistoryFactory.RotorII();

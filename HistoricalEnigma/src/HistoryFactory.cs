@@ -16,27 +16,27 @@ namespace HistoricalEnigma
         }
         public static Rotor RotorII()
         {
-            var rVal = new StaticRotor("AJDKSIRUXBLHWTMCQGZNPYFVOE", new char[] { 'E' });
-            rVal.Name = "II";
-            return new Rotor(rVal);
+            var staticRotor = new StaticRotor("AJDKSIRUXBLHWTMCQGZNPYFVOE", new char[] { 'E' });
+            staticRotor.Name = "II";
+            return new Rotor(staticRotor);
         }
         public static Rotor RotorIII()
         {
-            var rVal = new StaticRotor("BDFHJLCPRTXVZNYEIWGAKMUSQO", new char[] { 'V' });
-            rVal.Name = "III";
-            return new Rotor(rVal);
+            var staticRotor = new StaticRotor("BDFHJLCPRTXVZNYEIWGAKMUSQO", new char[] { 'V' });
+            staticRotor.Name = "III";
+            return new Rotor(staticRotor);
         }
         public static Rotor RotorIV()
         {
-            var rVal = new StaticRotor("ESOVPZJAYQUIRHXLNFTGKDCMWB", new char[] { 'J' });
-            rVal.Name = "IV";
-            return new Rotor(rVal);
+            var staticRotor = new StaticRotor("ESOVPZJAYQUIRHXLNFTGKDCMWB", new char[] { 'J' });
+            staticRotor.Name = "IV";
+            return new Rotor(staticRotor);
         }
         public static Rotor RotorV()
         {
-            var rVal = new StaticRotor("VZBRGITYUPSDNHLXAWMJQOFECK", new char[] { 'Z' });
-            rVal.Name = "V";
-            return new Rotor(rVal);
+            var staticRotor = new StaticRotor("VZBRGITYUPSDNHLXAWMJQOFECK", new char[] { 'Z' });
+            staticRotor.Name = "V";
+            return new Rotor(staticRotor);
         }
 
 
@@ -44,34 +44,34 @@ namespace HistoricalEnigma
         {
             // VI to VIII have two turnover letters, so the rotor to their left steps twice per
             // revolution.
-            var rVal = new StaticRotor("JPGVOUMFYQBENHZRDKASXLICTW", new char[] { 'Z', 'M' });
-            rVal.Name = "VI";
-            return new Rotor(rVal);
+            var staticRotor = new StaticRotor("JPGVOUMFYQBENHZRDKASXLICTW", new char[] { 'Z', 'M' });
+            staticRotor.Name = "VI";
+            return new Rotor(staticRotor);
         }
         public static Rotor RotorVII()
         {
-            var rVal = new StaticRotor("NZJHGRCXMYSWBOUFAIVLPEKQDT", new char[] { 'Z', 'M' });
-            rVal.Name = "VII";
-            return new Rotor(rVal);
+            var staticRotor = new StaticRotor("NZJHGRCXMYSWBOUFAIVLPEKQDT", new char[] { 'Z', 'M' });
+            staticRotor.Name = "VII";
+            return new Rotor(staticRotor);
         }
         public static Rotor RotorVIII()
         {
-            var rVal = new StaticRotor("FKQHTLXOCBJSPDZRAMEWNIUYGV", new char[] { 'Z', 'M' });
-            rVal.Name = "VIII";
-            return new Rotor(rVal);
+            var staticRotor = new StaticRotor("FKQHTLXOCBJSPDZRAMEWNIUYGV", new char[] { 'Z', 'M' });
+            staticRotor.Name = "VIII";
+            return new Rotor(staticRotor);
         }
         public static Rotor RotorBeta()
         {
             // Beta and Gamma have no turnover letters, so they never step the rotor beside them.
-            var rVal = new StaticRotor("LEYJVCNIXWPBQMDRTAKZGFUHOS", new char[0]);
-            rVal.Name = "Beta";
-            return new ThinRotor(rVal);
+            var staticRotor = new StaticRotor("LEYJVCNIXWPBQMDRTAKZGFUHOS", new char[0]);
+            staticRotor.Name = "Beta";
+            return new ThinRotor(staticRotor);
         }
         public static Rotor RotorGamma()
         {
-            var rVal = new StaticRotor("FSOKANUERHMBTIYCWLQPZXVGJD", new char[0]);
-            rVal.Name = "Gamma";
-            return new ThinRotor(rVal);
+            var staticRotor = new StaticRotor("FSOKANUERHMBTIYCWLQPZXVGJD", new char[0]);
+            staticRotor.Name = "Gamma";
+            return new ThinRotor(staticRotor);
         }
         public static Reflector ReflectorA()
         {
